@@ -138,8 +138,7 @@ namespace Port_Royale_3___City_Needs
                 // An unknown good returns this marker text instead of a number and leaves cargo
                 // unchanged. The match is case-sensitive, so "wood" also lands here.
                 default:
-                    string fixedResult = "Fehler!";
-                    return fixedResult;
+                    return "Fehler!";
 
 
             }
@@ -259,8 +258,7 @@ namespace Port_Royale_3___City_Needs
                 // This marker differs from the one in CalculateNeededGoods, so callers that test
                 // for the failure text must check for both.
                 default:
-                    string fixedResult = "Error!";
-                    return fixedResult;
+                    return "Error!";
 
 
             }
